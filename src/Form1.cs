@@ -168,7 +168,10 @@ namespace WindowsFormsApplication1
             // differ from the restored defaults.
             btnSave.Enabled = this.Saved;
             DWM.DwmpSetColorizationParameters(ref DefaultColors, true);
+            // Showing the restored values fires CheckedChanged; the guard keeps them from being pushed.
+            this.Loading = true;
             ReadColorization();
+            this.Loading = false;
             btnDefaults.Enabled = false;
         }
 
