@@ -2,7 +2,7 @@
 """Stand-in for the program's update web server: an HTTP server on 127.0.0.1 that serves the file
 FOLDER/<host>/<path> for a request of http://<host>/<path>. The program reaches it as its proxy
 (http_proxy), so the URL in the code stays as it is.
-Usage: update_server.py FOLDER [PORT]; prints the port it listens on (any free one by default)."""
+Usage: update_server.py FOLDER; prints the port it listens on, a free one."""
 import os
 import sys
 from http.server import BaseHTTPRequestHandler, HTTPServer
@@ -27,6 +27,6 @@ class Handler(BaseHTTPRequestHandler):
 
 
 FOLDER = sys.argv[1]
-server = HTTPServer(('127.0.0.1', int(sys.argv[2]) if len(sys.argv) > 2 else 0), Handler)
+server = HTTPServer(('127.0.0.1', 0), Handler)
 print(server.server_port, flush=True)
 server.serve_forever()
