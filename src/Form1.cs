@@ -251,7 +251,7 @@ namespace WindowsFormsApplication1
 
         private void pbGlowColor_Click(object sender, System.EventArgs e)
         {
-            colorDialog1.Color = System.Drawing.Color.FromArgb((int)Colors.ColorizationColor);
+            colorDialog1.Color = System.Drawing.Color.FromArgb((int)Colors.ColorizationAfterglow);
             if (colorDialog1.ShowDialog() != System.Windows.Forms.DialogResult.OK)
                 return;
 
@@ -271,9 +271,10 @@ namespace WindowsFormsApplication1
             {
                 using (WebClient wc = new WebClient())
                 {
-                    Stream s = wc.OpenRead("http://dradavia.com/updates/aero8tuner.txt");
-                    StreamReader sr = new StreamReader(s);
-                    string Version = sr.ReadToEnd().Trim().ToLower();
+                    string Version;
+                    using (Stream s = wc.OpenRead("http://dradavia.com/updates/aero8tuner.txt"))
+                    using (StreamReader sr = new StreamReader(s))
+                        Version = sr.ReadToEnd().Trim().ToLower();
                     // Any text other than the running version, older or newer, counts as an
                     // update.
                     if (!Version.Equals(Application.ProductVersion.ToLower().Trim()))
