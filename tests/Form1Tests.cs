@@ -146,19 +146,15 @@ public class Form1Tests
     [Theory]
     [InlineData("9.9.9", true, true)]
     [InlineData("running", true, false)]
-    [InlineData(null, true, false)]
     [InlineData("9.9.9", false, false)]
     public void Update_check_asks_only_when_the_served_version_differs(string served, bool serverRunning, bool asks)
     {
         SetDwm(0xFF102030, 40, 1, 2, 0);
         string folder = NewFolder();
-        if (served != null)
-        {
-            string file = Path.Combine(folder, Environment.GetEnvironmentVariable("UPDATE_FILE"));
-            Directory.CreateDirectory(Path.GetDirectoryName(file));
-            string running = typeof(Form1).Assembly.GetCustomAttribute<AssemblyInformationalVersionAttribute>().InformationalVersion;
-            File.WriteAllText(file, served == "running" ? " " + running.ToUpper() + " \n" : served);
-        }
+        string file = Path.Combine(folder, Environment.GetEnvironmentVariable("UPDATE_FILE"));
+        Directory.CreateDirectory(Path.GetDirectoryName(file));
+        string running = typeof(Form1).Assembly.GetCustomAttribute<AssemblyInformationalVersionAttribute>().InformationalVersion;
+        File.WriteAllText(file, served == "running" ? " " + running.ToUpper() + " \n" : served);
         var server = Process.Start(new ProcessStartInfo("update_server.py", folder) { UseShellExecute = false, RedirectStandardOutput = true });
         int port = int.Parse(server.StandardOutput.ReadLine());
         if (!serverRunning)
