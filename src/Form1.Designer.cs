@@ -41,7 +41,7 @@ namespace WindowsFormsApplication1 {
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.toolStripStatusLabel1 = new System.Windows.Forms.ToolStripStatusLabel();
             this.toolStripStatusLabel2 = new System.Windows.Forms.ToolStripStatusLabel();
-            this.lblShitAnimationKey = new System.Windows.Forms.Label();
+            this.lblShiftAnimationKey = new System.Windows.Forms.Label();
             this.chkShift = new System.Windows.Forms.CheckBox();
             this.grBehaviour = new System.Windows.Forms.GroupBox();
             this.grParameters.SuspendLayout();
@@ -248,14 +248,14 @@ namespace WindowsFormsApplication1 {
             this.toolStripStatusLabel2.Text = "http://dradavia.com";
             this.toolStripStatusLabel2.Click += new System.EventHandler(this.toolStripStatusLabel2_Click);
             // 
-            // lblShitAnimationKey
+            // lblShiftAnimationKey
             // 
-            this.lblShitAnimationKey.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.lblShitAnimationKey.Location = new System.Drawing.Point(6, 39);
-            this.lblShitAnimationKey.Name = "lblShitAnimationKey";
-            this.lblShitAnimationKey.Size = new System.Drawing.Size(371, 56);
-            this.lblShitAnimationKey.TabIndex = 2;
-            this.lblShitAnimationKey.Text = "You can slow down windows animations by pressing the shift key. This is the the a" +
+            this.lblShiftAnimationKey.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.lblShiftAnimationKey.Location = new System.Drawing.Point(6, 39);
+            this.lblShiftAnimationKey.Name = "lblShiftAnimationKey";
+            this.lblShiftAnimationKey.Size = new System.Drawing.Size(371, 56);
+            this.lblShiftAnimationKey.TabIndex = 2;
+            this.lblShiftAnimationKey.Text = "You can slow down windows animations by pressing the shift key. This is the the a" +
     "nimation you see when minimizing, maximizing or closing the window.\r\n\r\nThis opti" +
     "on requires restart of DWM.";
             // 
@@ -274,7 +274,7 @@ namespace WindowsFormsApplication1 {
             // grBehaviour
             // 
             this.grBehaviour.Controls.Add(this.chkShift);
-            this.grBehaviour.Controls.Add(this.lblShitAnimationKey);
+            this.grBehaviour.Controls.Add(this.lblShiftAnimationKey);
             this.grBehaviour.ForeColor = System.Drawing.Color.RoyalBlue;
             this.grBehaviour.Location = new System.Drawing.Point(12, 206);
             this.grBehaviour.Name = "grBehaviour";
@@ -338,7 +338,7 @@ namespace WindowsFormsApplication1 {
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel1;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel2;
-        private System.Windows.Forms.Label lblShitAnimationKey;
+        private System.Windows.Forms.Label lblShiftAnimationKey;
         private System.Windows.Forms.CheckBox chkShift;
         private System.Windows.Forms.GroupBox grBehaviour;
     }
