@@ -269,7 +269,7 @@ namespace WindowsFormsApplication1 {
             this.chkShift.TabIndex = 8;
             this.chkShift.Text = "Enable Animations Slowdown (while you hold Shift key)";
             this.chkShift.UseVisualStyleBackColor = true;
-            this.chkShift.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.chkShift.CheckedChanged += new System.EventHandler(this.chkShift_CheckedChanged);
             // 
             // grBehaviour
             // 

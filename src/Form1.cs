@@ -297,7 +297,7 @@ namespace WindowsFormsApplication1
             { }
         }
 
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void chkShift_CheckedChanged(object sender, EventArgs e)
         {
             // Shares the Loading guard so the load-time read does not trigger a preview.
             ValuesHandler(null, null);
