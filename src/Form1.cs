@@ -286,8 +286,7 @@ namespace WindowsFormsApplication1
                             if (MessageBox.Show(Application.ProductName + " " + Version + " is available. Download it now?", Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question)
                                     == DialogResult.Yes)
                             {
-                                string url = "http://dradavia.com/comment.php?comment.news.95";
-                                Process.Start(url);
+                                Process.Start("http://dradavia.com/comment.php?comment.news.95");
                             }
                         }));
                     }
