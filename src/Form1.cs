@@ -126,8 +126,8 @@ namespace WindowsFormsApplication1
 
             // The glass attribute is treated as on only when it equals 2; any other value leaves
             // the box unchecked.
-            chkColorizationGlassAttribute.Checked = Colors.ColorizationGlassAttribute.Equals(2u);
-            chkEnableWindowColorization.Checked = Colors.EnableWindowColorization.Equals(1u);
+            chkColorizationGlassAttribute.Checked = Colors.ColorizationGlassAttribute == 2;
+            chkEnableWindowColorization.Checked = Colors.EnableWindowColorization == 1;
         }
 
         private void ReadRegistry()
