@@ -1,10 +1,8 @@
 using System;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using WindowsShell;
 using System.Diagnostics;
-using System.Resources;
 using System.Threading;
 using System.IO;
 using Microsoft.Win32;

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using WindowsShell;
-using System.Resources;
 
 namespace WindowsFormsApplication1
 {
